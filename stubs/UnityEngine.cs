@@ -33,7 +33,7 @@ public class MonoBehaviour : Object
     public static void Frame()
     {
         GUI.drawn = null;
-        foreach (MonoBehaviour b in all.ToArray())
+        foreach (MonoBehaviour b in all)
         {
             if (!b.started) { b.started = true; b.Call("Start"); }
             b.Call("Update");

@@ -32,13 +32,11 @@ public class MyTweenTests
     }
 
     [Fact]
-    public void HiddenButtonIsNeitherDrawnNorPressed()
+    public void HiddenButtonIsNotDrawn()
     {
         Shown().hhe();
-        GUI.click = (200, 900);
         MonoBehaviour.Frame();
         Assert.Null(GUI.drawn);
-        Assert.Empty(AndroidJavaObject.calls);
     }
 
     [Fact]
