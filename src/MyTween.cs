@@ -135,6 +135,7 @@ public class MyTween : MonoBehaviour
         yield return wc;
         // The texture is only available once the request has completed.
         tex_exit = wc.texture;
+        wc.Dispose();
     }
 
     void Update()

@@ -63,6 +63,7 @@ public class WWW
     public WWW(string url) => System.IO.File.ReadAllBytes(url);
     public bool isDone => true;
     public Texture2D texture { get; } = new();
+    public void Dispose() { }
 }
 
 public static class GUI
