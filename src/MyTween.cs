@@ -9,7 +9,7 @@ using System.Collections;
 public class MyTween : MonoBehaviour
 {
     static MyTween tw;
-    bool is_show_sound;
+    bool is_show_exit;
 
     Texture tex_exit;
     Rect rect_exit;
@@ -28,7 +28,7 @@ public class MyTween : MonoBehaviour
     void draw_exit()
     {
         // Visibility is toggled only through sse and hhe.
-        if (!is_show_sound) return;
+        if (!is_show_exit) return;
         GUIStyle bb = new GUIStyle();
         bb.alignment = TextAnchor.MiddleCenter;
         bb.fontSize = 25;
@@ -89,12 +89,12 @@ public class MyTween : MonoBehaviour
 
     public void sse()
     {
-        is_show_sound = true;
+        is_show_exit = true;
     }
 
     public void hhe()
     {
-        is_show_sound = false;
+        is_show_exit = false;
     }
 
     // Use this for initialization
