@@ -81,10 +81,9 @@ public class MyTween : MonoBehaviour
         float height = Screen.height;
         // Maps a 1920x1080 layout rect to the current screen; at 1280x720 the (105, 879, 197, 69)
         // rect becomes about (70, 586, 131, 46).
-        Rect after = new Rect(
+        return new Rect(
                 befor.x * width / 1920, befor.y * height / 1080,
                 befor.width * width / 1920, befor.height * height / 1080);
-        return after;
     }
 
     public void sse()
