@@ -29,12 +29,12 @@ public class MyTween : MonoBehaviour
     {
         // Visibility is toggled only through sse and hhe.
         if (!is_show_exit) return;
-        GUIStyle bb = new GUIStyle();
-        bb.alignment = TextAnchor.MiddleCenter;
-        bb.fontSize = 25;
-        bb.normal.textColor = Color.white;
-        bb.normal.background = (Texture2D)tex_exit;
-        if (GUI.Button(rect_exit, "", bb))
+        GUIStyle style = new GUIStyle();
+        style.alignment = TextAnchor.MiddleCenter;
+        style.fontSize = 25;
+        style.normal.textColor = Color.white;
+        style.normal.background = (Texture2D)tex_exit;
+        if (GUI.Button(rect_exit, "", style))
         {
             AndroidJavaObject ajo = new AndroidJavaObject("com.gameplugin.PString");
             ajo.CallStatic("ee");
